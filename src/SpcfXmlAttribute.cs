@@ -1,0 +1,4 @@
+namespace Intuit.Spc.Foundations.Primary.Xml {
+	public class SpcfXmlAttribute {
+	}
+}

@@ -1,0 +1,6 @@
+namespace Intuit.Spc.Foundations.Primary.Xml {
+	public enum SpcfXmlSeverityTypeEnum {
+		Error,
+		Warning
+	}
+}
