@@ -82,6 +82,13 @@ namespace Intuit.Spc.Foundations.Subsystem.Installer.Tests {
 			Assert.Equal(new object[] { null, -1 }, new object[] { definitions[2].RelationType, definitions[2].MaximumLength });
 		}
 
+		[Fact]
+		public void EntityTypeWithoutAListHasNoPropertyDefinitions() {
+			SpcfList<SpcfDynamicEntityType> types = Parse(Entity, "Name=Customer", List, Property, "Name=Code", "/", Property, "Name=Total", "/", "/", "/", Entity, "Name=Note", "/");
+			Assert.Equal(2, types[0].DynamicPropertyDefinitions.Count);
+			Assert.Empty(types[1].DynamicPropertyDefinitions);
+		}
+
 		[Theory]
 		[InlineData(SpcfXmlSeverityTypeEnum.Error)]
 		[InlineData(SpcfXmlSeverityTypeEnum.Warning)]
